@@ -38,6 +38,29 @@ namespace Tests
             Assert.Equal("create", pool.Log[2]);
         }
 
+        class Hooked : IPoolCallback
+        {
+            public List<string> Log = new List<string>();
+            public void OnCreate() => Log.Add("create");
+            public void OnSpawn() => Log.Add("spawn");
+            public void OnDespawn() => Log.Add("despawn");
+        }
+
+        class HookedPool : SimplePool<Hooked>
+        {
+            protected override Hooked Create() => new Hooked();
+        }
+
+        [Fact]
+        public void SimplePoolTellsIPoolCallbackItemsOfEachStage()
+        {
+            var pool = new HookedPool();
+            var item = pool.Spawn();
+            pool.Despawn(item);
+            Assert.Same(item, pool.Spawn());
+            Assert.Equal(new[] { "create", "despawn", "spawn" }, item.Log);
+        }
+
         [Fact]
         public void ListPoolsReturnsClearedListsForReuse()
         {

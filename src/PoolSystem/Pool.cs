@@ -24,11 +24,11 @@ namespace Utility.PoolSystem
         /// </summary>
         protected abstract T Create();
 
-        protected virtual void OnDespawn(T obj) { }
+        protected virtual void OnDespawn(T obj) { (obj as IPoolCallback)?.OnDespawn(); }
 
-        protected virtual void OnSpawn(T obj) { }
+        protected virtual void OnSpawn(T obj) { (obj as IPoolCallback)?.OnSpawn(); }
 
-        protected virtual void OnCreate(T obj) { }
+        protected virtual void OnCreate(T obj) { (obj as IPoolCallback)?.OnCreate(); }
 
         /// <summary>
         /// An empty stack creates a new item and calls OnCreate only; a reused item gets OnSpawn
