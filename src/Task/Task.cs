@@ -79,7 +79,7 @@ namespace Utility.Task
                 // update next frame. A null yield is advanced past on the following update.
                 if(currentTask is CoroutineTask)
                 {
-                    (currentTask as CoroutineTask).Update();
+                    currentTask.Update();
                     return;
                 }
             }
