@@ -42,7 +42,7 @@ namespace Utility.PoolSystem
         /// Despawn also creates the pool, so a list made outside the pool can be handed in and
         /// reused.
         /// </summary>
-        public static void Despawn<T>(List<T> pool)
+        public static void Despawn<T>(List<T> list)
         {
             var tp = typeof(T);
             if (!pools.ContainsKey(tp))
@@ -50,7 +50,7 @@ namespace Utility.PoolSystem
                 pools.Add(tp, new ListPool<T>());
             }
 
-            (pools[tp] as ListPool<T>).Despawn(pool);
+            (pools[tp] as ListPool<T>).Despawn(list);
         }
     }
 }
