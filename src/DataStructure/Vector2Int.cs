@@ -17,7 +17,7 @@ namespace Utility.DataStructure
         {
             return new Vector2(x, y);
         }
-#region Implicit
+#region IEquatable
         /// <summary>
         /// Only explicit IEquatable calls use this; object.Equals and == keep the default struct
         /// behaviour.
